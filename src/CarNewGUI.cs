@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class CarNewGUI : MonoBehaviour 
+{
+	
+
+	/// <summary>
+	/// Both callbacks are empty, so this component has no effect.
+	/// </summary>
+	void Start () 
+	{
+		
+	}
+	
+
+	void Update () 
+	{
+		
+	}
+}
