@@ -31,6 +31,7 @@ public static class Program
 		GameObject bike = Scene();
 		MotorControl motorControl = bike.GetComponent<MotorControl>();
 		MotorCamera motorCamera = bike.GetComponent<MotorCamera>();
+		Animation rider = bike.GetComponent<MotorAnimation>().player.animation;
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -42,7 +43,7 @@ public static class Program
 			Input.mousePosition = new Vector3 { x = input[4], y = input[5] };
 			bike.SendMessage("FixedUpdate");
 			bike.SendMessage("OnGUI");
-			Console.WriteLine(bike.GetComponent<MotorAnimation>().player.animation.fadedTo + ", view " + Array.FindIndex(motorCamera.cameraSwitchView, view => view.gameObject.activeSelf));
+			Console.WriteLine(rider.fadedTo + ", view " + Array.FindIndex(motorCamera.cameraSwitchView, view => view.gameObject.activeSelf));
 		}
 	}
 }
