@@ -31,7 +31,7 @@ public class MotorAnimation : MonoBehaviour
 	
 	private void Start()
 	{
-		bikeScript = ((Component)base.transform).GetComponent<MotorControl>();
+		bikeScript = transform.GetComponent<MotorControl>();
 	}
 	
 	private void FixedUpdate()
@@ -61,35 +61,35 @@ public class MotorAnimation : MonoBehaviour
 					{
 						if (tilt > 0f)
 						{
-							((Component)player).animation.CrossFade(((UnityEngine.Object)animations.right).name, 0.5f);
+							player.animation.CrossFade(animations.right.name, 0.5f);
 						}
 						else if (tilt < 0f)
 						{
-							((Component)player).animation.CrossFade(((UnityEngine.Object)animations.left).name, 0.5f);
+							player.animation.CrossFade(animations.left.name, 0.5f);
 						}
 						else
 						{
-							((Component)player).animation.CrossFade(((UnityEngine.Object)animations.ride).name, 0.5f);
+							player.animation.CrossFade(animations.ride.name, 0.5f);
 						}
 					}
 					else
 					{
-						((Component)player).animation.CrossFade(((UnityEngine.Object)animations.jump).name, 0.5f);
+						player.animation.CrossFade(animations.jump.name, 0.5f);
 					}
 				}
 				else
 				{
-					((Component)player).animation.CrossFade(((UnityEngine.Object)animations.ride).name, 0.5f);
+					player.animation.CrossFade(animations.ride.name, 0.5f);
 				}
 			}
 			else if (bikeScript.speed > 0f)
 			{
-				((Component)player).animation.CrossFade(((UnityEngine.Object)animations.back).name, 0.5f);
+				player.animation.CrossFade(animations.back.name, 0.5f);
 			}
 		}
 		else
 		{
-			((Component)player).animation.CrossFade(((UnityEngine.Object)animations.stand).name, 0.5f);
+			player.animation.CrossFade(animations.stand.name, 0.5f);
 		}
 	}
 }

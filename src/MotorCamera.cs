@@ -58,8 +58,8 @@ public class MotorCamera : MonoBehaviour
         // timeScale carries across scene loads, so it is reset here.
         Time.timeScale = 1;
         levelclear = false;
-        ((Component)cameraSwitchView[0]).gameObject.SetActive(true);
-        ((Component)cameraSwitchView[1]).gameObject.SetActive(false);
+        cameraSwitchView[0].gameObject.SetActive(true);
+        cameraSwitchView[1].gameObject.SetActive(false);
     }
 
     private void OnGUI()
@@ -87,13 +87,13 @@ public class MotorCamera : MonoBehaviour
             }
             if (Switch == 0)
             {
-                ((Component)cameraSwitchView[0]).gameObject.SetActive(true);
-                ((Component)cameraSwitchView[1]).gameObject.SetActive(false);
+                cameraSwitchView[0].gameObject.SetActive(true);
+                cameraSwitchView[1].gameObject.SetActive(false);
             }
             else
             {
-                ((Component)cameraSwitchView[1]).gameObject.SetActive(true);
-                ((Component)cameraSwitchView[0]).gameObject.SetActive(false);
+                cameraSwitchView[1].gameObject.SetActive(true);
+                cameraSwitchView[0].gameObject.SetActive(false);
             }
         }
         UnityEngine.GUI.matrix = matrix;
