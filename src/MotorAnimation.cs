@@ -25,10 +25,6 @@ public class MotorAnimation : MonoBehaviour
 
 	private MotorControl bikeScript;
 
-	public MotorAnimation()
-	{
-	}
-	
 	private void Start()
 	{
 		bikeScript = transform.GetComponent<MotorControl>();

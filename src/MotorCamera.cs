@@ -48,10 +48,6 @@ public class MotorCamera : MonoBehaviour
 
     public int Switch;
 
-    public MotorCamera()
-    {
-    }
-
     private void Start()
     {
         pause = false;
